@@ -173,7 +173,6 @@ namespace SessionStatusControl
             // 
             // gridSessionDetails
             // 
-            this.gridSessionDetails.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.gridSessionDetails.BackgroundColor = System.Drawing.SystemColors.Control;
             this.gridSessionDetails.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.gridSessionDetails.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -183,6 +182,7 @@ namespace SessionStatusControl
             this.Protocol,
             this.Server,
             this.URL});
+            this.gridSessionDetails.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.gridSessionDetails.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.gridSessionDetails.Location = new System.Drawing.Point(0, 104);
             this.gridSessionDetails.Name = "gridSessionDetails";
