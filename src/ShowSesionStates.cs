@@ -1,6 +1,7 @@
 using System;
 using Fiddler;
 using System.Drawing;
+using System.Web;
 using System.Windows.Forms;
 
 namespace SessionStatusControl
@@ -17,7 +18,77 @@ namespace SessionStatusControl
             defaultColor = FiddlerApplication.UI.lvSessions.BackColor;
         }
 
-       
+        /// <summary>
+        /// Counts the sessions in the list by the prefix of their result, as selectAllSessions
+        /// matches them, lists the 4xx and 5xx sessions in the grid and draws a pie of the counts.
+        /// </summary>
+        public void UpdateSummary()
+        {
+            Label[] labels = { lbl100, lbl200, lbl300, lbl400, lbl500, lblNone };
+            string[] partialCodes = { "1", "2", "3", "4", "5", "-" };
+            string[] names = { "1xx", "2xx", "3xx", "4xx", "5xx", "None" };
+            int[] counts = new int[labels.Length];
+            ListView.ListViewItemCollection items = FiddlerApplication.UI.lvSessions.Items;
+            gridSessionDetails.Rows.Clear();
+            foreach (ListViewItem item in items)
+            {
+                string resultcode = item.SubItems[1].Text;
+                for (int i = 0; i < partialCodes.Length; i++)
+                {
+                    if (resultcode.StartsWith(partialCodes[i]))
+                        counts[i]++;
+                }
+                if (resultcode.StartsWith("4") || resultcode.StartsWith("5"))
+                {
+                    // Rows.Add(params object[]) raises RowsAdded under Mono before the values are set.
+                    DataGridViewRow row = new DataGridViewRow();
+                    row.CreateCells(gridSessionDetails, resultcode,
+                        HttpWorkerRequest.GetStatusDescription(int.Parse(resultcode)),
+                        item.SubItems[2].Text, item.SubItems[3].Text, item.SubItems[4].Text);
+                    gridSessionDetails.Rows.Add(row);
+                }
+            }
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i].Text = names[i] + ": " + counts[i];
+            }
+            lblTotal.Text = "Total: " + items.Count;
+            drawChart(labels, counts);
+        }
+
+        /// <summary>
+        /// Draws one slice a class with sessions, in the color of that class's label.
+        /// </summary>
+        private void drawChart(Label[] labels, int[] counts)
+        {
+            int total = 0;
+            foreach (int count in counts)
+            {
+                total += count;
+            }
+            Bitmap chart = new Bitmap(picBoxChart.Width, picBoxChart.Height);
+            using (Graphics graphics = Graphics.FromImage(chart))
+            {
+                int side = Math.Min(chart.Width, chart.Height) - 10;
+                Rectangle bounds = new Rectangle((chart.Width - side) / 2, (chart.Height - side) / 2, side, side);
+                float startAngle = 0;
+                for (int i = 0; i < counts.Length; i++)
+                {
+                    if (counts[i] == 0)
+                        continue;
+                    float sweepAngle = 360f * counts[i] / total;
+                    using (Brush brush = new SolidBrush(labels[i].BackColor))
+                    {
+                        graphics.FillPie(brush, bounds, startAngle, sweepAngle);
+                    }
+                    startAngle += sweepAngle;
+                }
+            }
+            if (picBoxChart.Image != null)
+                picBoxChart.Image.Dispose();
+            picBoxChart.Image = chart;
+            picBoxChart.Cursor = Cursors.Default;
+        }
 
         private void gridSessionDetails_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
